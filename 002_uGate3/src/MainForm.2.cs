@@ -958,5 +958,121 @@ namespace uGate3
             m_dataConfigMap.SetObjString(outputLineControl5.Led, 904, 1);
             m_dataConfigMap.SetObjString(outputLineControl6.Led, 905, 1);
         }
+
+        /// <summary>
+        /// Writes every form field back to its offset in the settings memory, in the encoding
+        /// that LoadConfigToGui reads. Bytes that no field covers keep their value. The scale
+        /// value goes in as the coefficient and decimal count that textBox9's handler derived.
+        /// </summary>
+        private void SaveConfigToMemoryMap()
+        {
+            m_dataConfigMap.GetObjString(m_hwVersion, 876, 1);
+            m_dataConfigMap.GetObjString(textBox19, 0, 4);
+            m_dataConfigMap.GetObjString(textBox1, 4, 16);
+            m_dataConfigMap.GetObjString(inputLineControl1.PortName, 20, 16);
+            m_dataConfigMap.GetObjString(inputLineControl2.PortName, 36, 16);
+            m_dataConfigMap.GetObjString(inputLineControl3.PortName, 52, 16);
+            m_dataConfigMap.GetObjString(inputLineControl4.PortName, 68, 16);
+            m_dataConfigMap.GetObjString(inputLineControl5.PortName, 84, 16);
+            m_dataConfigMap.GetObjString(inputLineControl6.PortName, 100, 16);
+            m_dataConfigMap.GetObjString(inputLineControl1, 116, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl1.DataTime, 126);
+            m_dataConfigMap.GetObjString(inputLineControl2, 132, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl2.DataTime, 142);
+            m_dataConfigMap.GetObjString(inputLineControl3, 148, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl3.DataTime, 158);
+            m_dataConfigMap.GetObjString(inputLineControl4, 164, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl4.DataTime, 174);
+            m_dataConfigMap.GetObjString(inputLineControl5, 180, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl5.DataTime, 190);
+            m_dataConfigMap.GetObjString(inputLineControl6, 196, 10);
+            m_dataConfigMap.GetObjUInt16Time(inputLineControl6.DataTime, 206);
+            m_dataConfigMap.GetObjString(outputLineControl1.PortName, 212, 16);
+            m_dataConfigMap.GetObjString(outputLineControl2.PortName, 228, 16);
+            m_dataConfigMap.GetObjString(outputLineControl3.PortName, 244, 16);
+            m_dataConfigMap.GetObjString(outputLineControl4.PortName, 260, 16);
+            m_dataConfigMap.GetObjString(outputLineControl5.PortName, 276, 16);
+            m_dataConfigMap.GetObjString(outputLineControl6.PortName, 292, 16);
+            m_dataConfigMap.GetObjString(outputLineControl1.PortOnText, 308, 16);
+            m_dataConfigMap.GetObjString(outputLineControl2.PortOnText, 324, 16);
+            m_dataConfigMap.GetObjString(outputLineControl3.PortOnText, 340, 16);
+            m_dataConfigMap.GetObjString(outputLineControl4.PortOnText, 356, 16);
+            m_dataConfigMap.GetObjString(outputLineControl5.PortOnText, 372, 16);
+            m_dataConfigMap.GetObjString(outputLineControl6.PortOnText, 388, 16);
+            m_dataConfigMap.GetObjString(outputLineControl1.PortOffText, 404, 16);
+            m_dataConfigMap.GetObjString(outputLineControl2.PortOffText, 420, 16);
+            m_dataConfigMap.GetObjString(outputLineControl3.PortOffText, 436, 16);
+            m_dataConfigMap.GetObjString(outputLineControl4.PortOffText, 452, 16);
+            m_dataConfigMap.GetObjString(outputLineControl5.PortOffText, 468, 16);
+            m_dataConfigMap.GetObjString(outputLineControl6.PortOffText, 484, 16);
+            m_dataConfigMap.GetObjString(outputLineControl1, 500, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl1.DataTime, 505);
+            m_dataConfigMap.GetObjString(outputLineControl2, 508, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl2.DataTime, 513);
+            m_dataConfigMap.GetObjString(outputLineControl3, 516, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl3.DataTime, 521);
+            m_dataConfigMap.GetObjString(outputLineControl4, 524, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl4.DataTime, 529);
+            m_dataConfigMap.GetObjString(outputLineControl5, 532, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl5.DataTime, 537);
+            m_dataConfigMap.GetObjString(outputLineControl6, 540, 5);
+            m_dataConfigMap.GetObjUInt24Text(outputLineControl6.DataTime, 545);
+            m_dataConfigMap.GetObjString(phoneLineControl1.PhoneNumber, 548, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl2.PhoneNumber, 564, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl3.PhoneNumber, 580, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl4.PhoneNumber, 596, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl5.PhoneNumber, 612, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl6.PhoneNumber, 628, 16);
+            m_dataConfigMap.GetObjString(phoneLineControl1, 644, 12);
+            m_dataConfigMap.GetObjString(phoneLineControl2, 660, 12);
+            m_dataConfigMap.GetObjString(phoneLineControl3, 676, 12);
+            m_dataConfigMap.GetObjString(phoneLineControl4, 692, 12);
+            m_dataConfigMap.GetObjString(phoneLineControl5, 708, 12);
+            m_dataConfigMap.GetObjString(phoneLineControl6, 724, 12);
+            m_dataConfigMap.GetObjString(checkBox1, 740, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox2, 741);
+            m_dataConfigMap.GetObjString(checkBox2, 742, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox3, 743);
+            m_dataConfigMap.GetObjByteFromString(textBox5, 744);
+            m_dataConfigMap.GetObjString(checkBox3, 745, 1);
+            m_dataConfigMap.GetObjUInt16FromString(textBox4, 746);
+            m_dataConfigMap.GetObjByteFromString(textBox6, 748);
+            m_dataConfigMap.GetObjString(checkBox4, 749, 1);
+            m_dataConfigMap.GetObjString(checkBox9, 750, 1);
+            m_dataConfigMap.GetObjString(checkBox10, 751, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox23, 752);
+            m_dataConfigMap.GetObjString(checkBox13, 753, 1);
+            m_dataConfigMap.GetObjString(textBox14, 756, 16);
+            m_dataConfigMap.GetObjString(textBox15, 772, 16);
+            m_dataConfigMap.GetObjString(checkBox5, 788, 1);
+            m_dataConfigMap.GetObjString(checkBox6, 789, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox16, 790);
+            m_dataConfigMap.GetObjString(checkBox7, 791, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox17, 792);
+            m_dataConfigMap.GetObjString(checkBox8, 793, 1);
+            m_dataConfigMap.GetObjByteFromString(textBox18, 794);
+            m_dataConfigMap.GetObjString(checkBox11, 795, 1);
+            m_dataConfigMap.GetObjString(textBox7, 804, 16);
+            m_dataConfigMap.GetObjString(textBox13, 820, 16);
+            m_dataConfigMap.GetObjString(textBox10, 852, 8);
+            m_dataConfigMap.GetObjString(comboBox1, 836, 1);
+            m_dataConfigMap.GetObjUInt24FromString(m_coeficient, 837);
+            m_dataConfigMap.GetObjByteFromString(m_decimal, 840);
+            m_dataConfigMap.GetObjUInt16FromString(textBox11, 841);
+            m_dataConfigMap.GetObjUInt16FromString(textBox12, 843);
+            m_dataConfigMap.GetObjString(textBox22, 860, 8);
+            m_dataConfigMap.GetObjString(outputLineControl1.Jammer, 868, 1);
+            m_dataConfigMap.GetObjString(outputLineControl2.Jammer, 869, 1);
+            m_dataConfigMap.GetObjString(outputLineControl3.Jammer, 870, 1);
+            m_dataConfigMap.GetObjString(outputLineControl4.Jammer, 871, 1);
+            m_dataConfigMap.GetObjString(outputLineControl5.Jammer, 872, 1);
+            m_dataConfigMap.GetObjString(outputLineControl6.Jammer, 873, 1);
+            m_dataConfigMap.GetObjString(outputLineControl1.Led, 900, 1);
+            m_dataConfigMap.GetObjString(outputLineControl2.Led, 901, 1);
+            m_dataConfigMap.GetObjString(outputLineControl3.Led, 902, 1);
+            m_dataConfigMap.GetObjString(outputLineControl4.Led, 903, 1);
+            m_dataConfigMap.GetObjString(outputLineControl5.Led, 904, 1);
+            m_dataConfigMap.GetObjString(outputLineControl6.Led, 905, 1);
+        }
     }
 }

@@ -491,7 +491,7 @@ namespace uGate3
                         if (updateEventArgs.IsNewAvailable())
                         {
                             CyraTro.Core.EmaMessageBox msgBox = new CyraTro.Core.EmaMessageBox(m_translator, mainFormToolTip1, "TAG_FW_UPDATE", MessageBoxButtons.OKCancel);
-                            if (msgBox.ShowDialog() == DialogResult.Yes)
+                            if (msgBox.ShowDialog() == DialogResult.OK)
                             {
                                 if (m_USB.NactiFirmwareDoBufferu(m_fwUpdater.GetFwStream()))
                                 {
@@ -517,7 +517,7 @@ namespace uGate3
                         {
                             CyraTro.Core.EmaMessageBox msgBox = new CyraTro.Core.EmaMessageBox(m_translator, mainFormToolTip1, "TAG_FW_UPDATE_WITH_OLD", MessageBoxButtons.OKCancel);
 
-                            if (msgBox.ShowDialog() == DialogResult.Yes)
+                            if (msgBox.ShowDialog() == DialogResult.OK)
                             {
                                 if (m_USB.NactiFirmwareDoBufferu(m_fwUpdater.GetFwStream()))
                                 {
@@ -638,7 +638,7 @@ namespace uGate3
                     {
                         if (m_dataConfigMap.GetByte(i) != m_savedDataConfigMap.GetByte(i))
                         {
-                            CyraTro.Core.EmaMessageBox msgBox1 = new CyraTro.Core.EmaMessageBox(m_translator, mainFormToolTip1, "TAG_CONFIG_SAVE_FAIL ", MessageBoxButtons.OK);
+                            CyraTro.Core.EmaMessageBox msgBox1 = new CyraTro.Core.EmaMessageBox(m_translator, mainFormToolTip1, "TAG_CONFIG_SAVE_FAIL", MessageBoxButtons.OK);
                             msgBox1.ShowDialog();
                             return;
                         }
