@@ -33,7 +33,12 @@ namespace WFF_GenericHID_Communication_Library
         private bool m_bootMode;
         private bool m_restart;
 
-        public static string Folder
+        /// <summary>
+        /// Named once, when the unit is made.
+        /// </summary>
+        public readonly string Folder = FolderSetting;
+
+        private static string FolderSetting
         {
             get
             {
