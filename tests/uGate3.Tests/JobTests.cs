@@ -21,6 +21,7 @@ namespace uGate3.Tests
                     form.Show();
                     Ui.PumpUntil(() => Ui.Field<bool>(form, "m_logged"));
                     body(form, answerer, unit);
+                    Ui.Stop(form);
                 }
             });
         }
@@ -37,6 +38,7 @@ namespace uGate3.Tests
                     Application.DoEvents();
                     Assert.Equal(3, Ui.Field<TabControl>(form, "tabControl1").TabPages.Count);
                     Assert.Equal("disconnected", Ui.Field<Label>(form, "mainFormStateLabel").Text);
+                    Ui.Stop(form);
                 }
             });
         }
@@ -58,6 +60,7 @@ namespace uGate3.Tests
                     Ui.PumpUntil(() => Ui.Field<bool>(form, "m_logged"));
                     Assert.Equal("Gate north", Ui.Field<TextBox>(form, "textBox1").Text);
                     Assert.Equal("12,5", Ui.Field<TextBox>(form, "textBox9").Text.Replace('.', ','));
+                    Ui.Stop(form);
                 }
             });
         }

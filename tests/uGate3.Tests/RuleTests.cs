@@ -118,6 +118,7 @@ namespace uGate3.Tests
                     Assert.True(output.isEnabled);
                     output.isEnabled = true;
                     Assert.False(input.isEnabled);
+                    Ui.Stop(form);
                 }
             });
         }

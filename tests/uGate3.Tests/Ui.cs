@@ -2,8 +2,10 @@
 // answerer for the modal boxes that the program opens.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -21,26 +23,25 @@ namespace uGate3.Tests
         private static System.Collections.Concurrent.BlockingCollection<Action> s_work = new System.Collections.Concurrent.BlockingCollection<Action>();
 
         /// <summary>
-        /// Runs the body on the one STA thread of the tests. Mono binds its
-        /// WindowsFormsSynchronizationContext to the first thread that makes one, so every test
-        /// that posts through it (background workers, the update checker) must run there.
+        /// The one STA thread of the tests. Mono binds its WindowsFormsSynchronizationContext to
+        /// the first thread that makes one, so every test that posts through it (background
+        /// workers, the update checker) must run there.
         /// </summary>
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action work in s_work.GetConsumingEnumerable()) work();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs the body on the tests' STA thread and waits for it.</summary>
         public static void Run(Action body)
         {
-            lock (s_work)
-            {
-                if (!s_work.IsAddingCompleted && s_thread == null)
-                {
-                    s_thread = new Thread(() =>
-                    {
-                        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                        foreach (Action work in s_work.GetConsumingEnumerable()) work();
-                    });
-                    s_thread.IsBackground = true;
-                    s_thread.SetApartmentState(ApartmentState.STA);
-                    s_thread.Start();
-                }
-            }
             ExceptionDispatchInfo error = null;
             ManualResetEvent finished = new ManualResetEvent(false);
             s_work.Add(() =>
@@ -49,11 +50,9 @@ namespace uGate3.Tests
                 catch (Exception ex) { error = ExceptionDispatchInfo.Capture(ex); }
                 finished.Set();
             });
-            finished.WaitOne();
+            Assert.True(finished.WaitOne(600000), "timed out");
             if (error != null) error.Throw();
         }
-
-        private static Thread s_thread;
 
         public static void PumpUntil(Func<bool> done, int milliseconds = 60000)
         {
@@ -66,16 +65,34 @@ namespace uGate3.Tests
             }
         }
 
-        /// <summary>A unit folder filled from stubs/unit-template (or empty), named by UGATE3_UNIT_DIR.</summary>
-        public static string NewUnit(bool fromTemplate = true)
+        /// <summary>
+        /// Stops the form's and the device's timers and lets the device's running work finish
+        /// while the test's answerer is still there, so that nothing left of one test opens a
+        /// box in the next.
+        /// </summary>
+        public static void Stop(MainForm form)
+        {
+            Field<System.Windows.Forms.Timer>(form, "mainFormTimerStatus").Stop();
+            Stop(Field<UsbDevice>(form, "m_USB"));
+        }
+
+        public static void Stop(UsbDevice usb)
+        {
+            Field<System.Windows.Forms.Timer>(usb, "timerUsbTaskSwitch").Stop();
+            System.Windows.Forms.Timer monitor = (System.Windows.Forms.Timer)usb.GetType().BaseType.GetField("m_monitor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usb);
+            if (monitor != null) monitor.Stop();
+            PumpUntil(() => !typeof(UsbDevice).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Select(field => field.GetValue(usb)).OfType<BackgroundWorker>().Any(worker => worker.IsBusy));
+            Application.DoEvents();
+        }
+
+        /// <summary>A unit folder filled from stubs/unit-template, named by UGATE3_UNIT_DIR.</summary>
+        public static string NewUnit()
         {
             string folder = Path.Combine(Path.GetTempPath(), "ugate3-unit-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            if (fromTemplate)
-            {
-                foreach (string file in Directory.GetFiles(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "unit-template")))
-                    File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-            }
+            foreach (string file in Directory.GetFiles(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "unit-template")))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             Environment.SetEnvironmentVariable("UGATE3_UNIT_DIR", folder);
             return folder;
         }

@@ -21,6 +21,7 @@ namespace uGate3.Tests
                 usb.findTargetDevice();
                 Ui.PumpUntil(() => usb.isDeviceAttached);
                 body(usb, unit, events);
+                Ui.Stop(usb);
             });
         }
 
