@@ -464,7 +464,7 @@ namespace uGate3
             {
                 if (updateEventArgs.IsNewAvailable())
                 {
-                    if (m_fwUpdater == null)
+                    if ((m_fwUpdater == null) || (m_fwUpdater.IsShowing == false))
                     {
                         m_swUpdater.ShowDialog();
                         if ((m_fwUpdater != null) && (autoCheckFwToolStripMenuItem.Checked))
