@@ -26,4 +26,4 @@ python3 -m http.server "$PORT" --bind 127.0.0.1 --directory stubs/update-server 
 SERVER=$!
 trap 'kill $SERVER' EXIT
 cd 002_uGate3/bin/Debug/net48
-UGATE3_UNIT_DIR="$UNIT" MONO_IOMAP=all mono uGate3.exe
+UGATE3_UNIT_DIR="$UNIT" mono uGate3.exe

@@ -95,10 +95,8 @@ namespace uGate3
 
         private void mainFormMenuStripAboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The help PDF is chosen by the current language code. The whole path is lower-cased
-            // before the existence check.
-            string tmpFileName = Application.StartupPath + "\\doc\\help_" + m_languageString + ".pdf";
-            tmpFileName = tmpFileName.ToLower();
+            // The help PDF is chosen by the current language code, lower-cased: doc\help_en.pdf.
+            string tmpFileName = System.IO.Path.Combine(Application.StartupPath, "doc", ("help_" + m_languageString + ".pdf").ToLower());
             if (System.IO.File.Exists(tmpFileName))
             {
                 // Process.Start opens the file with whatever program Windows has associated with
