@@ -142,5 +142,126 @@ namespace uGate3.Tests
                 Assert.Equal(crc >> 8, flash[0x01BFFD]);
             });
         }
+
+        [Fact]
+        public void AccessCode_ChangesOnlyWhenBothEntriesAgree()
+        {
+            WithLoggedInForm((form, answerer, unit) =>
+            {
+                Ui.Field<TextBox>(form, "textBox20").Text = "5678";
+                Ui.Field<TextBox>(form, "textBox21").Text = "5679";
+                Assert.Equal("1234", Ui.Field<TextBox>(form, "textBox19").Text);
+                Ui.Field<TextBox>(form, "textBox21").Text = "5678";
+                Ui.PumpUntil(() => answerer.Tags.Contains("TAG_PASS_CHANGED"));
+                Assert.Equal("5678", Ui.Field<TextBox>(form, "textBox19").Text);
+                Assert.Equal("", Ui.Field<TextBox>(form, "textBox20").Text);
+            });
+        }
+
+        /// <summary>A folder that the update server would serve, as a file:// address.</summary>
+        static string NewServer(string manifestName, string manifest)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ugate3-server-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, manifestName), manifest);
+            return folder;
+        }
+
+        [Fact]
+        public void ProgramUpdate_DialogStartsTheUpdaterWithItsArguments()
+        {
+            string server = NewServer("sw.xml", "<manifest><version>9.0.0</version></manifest>");
+            Application.UserAppDataRegistry.SetValue("UpdateManifestSwPath", new Uri(server).AbsoluteUri + "/");
+            Application.UserAppDataRegistry.SetValue("UpdateManifestSwFile", "sw.xml");
+            // An Updater.exe that writes down the arguments it was given.
+            File.WriteAllText(Path.Combine(server, "Updater.exe"), "#!/bin/sh\necho \"$@\" > \"$(dirname \"$0\")/args.txt\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(server, "Updater.exe")).WaitForExit();
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = server;
+            try
+            {
+                WithLoggedInForm((form, answerer, unit) =>
+                {
+                    // After the status is read, the firmware checker exists too.
+                    Ui.PumpUntil(() => Ui.Field<TextBox>(form, "mainFormVersionTextBox").Text != "");
+                    Ui.Field<ToolStripMenuItem>(form, "mainFormCheckSwToolStripMenuItem").PerformClick();
+                    Ui.PumpUntil(() => form.IsDisposed || !form.Visible);
+                    Ui.PumpUntil(() => File.Exists(Path.Combine(server, "args.txt")) && File.ReadAllText(Path.Combine(server, "args.txt")).EndsWith("\n"));
+                    string arguments = File.ReadAllText(Path.Combine(server, "args.txt"));
+                    Assert.Contains("/M{" + new Uri(server).AbsoluteUri + "/sw.xml} /L{en}", arguments, StringComparison.OrdinalIgnoreCase);
+                    Assert.StartsWith("/E{", arguments);
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateFromTheServer_IsDownloadedAndFlashed()
+        {
+            byte[] firmware = new byte[3000];
+            new Random(2).NextBytes(firmware);
+            string server = NewServer("fw.xml", "<manifest><version>200.0.0</version><file>fw.bin</file></manifest>");
+            File.WriteAllBytes(Path.Combine(server, "fw.bin"), firmware);
+            Application.UserAppDataRegistry.SetValue("UpdateManifestFwPath", new Uri(server).AbsoluteUri + "/");
+            Application.UserAppDataRegistry.SetValue("UpdateManifestFwFile", "fw.xml");
+            WithLoggedInForm((form, answerer, unit) =>
+            {
+                Ui.Field<ToolStripMenuItem>(form, "mainFormCheckFwToolStripMenuItem").PerformClick();
+                Ui.PumpUntil(() => answerer.Tags.Contains("TAG_FW_LOAD_DONE") || answerer.Tags.Contains("TAG_FW_LOAD_FAIL"), 180000);
+                Assert.Equal(new[] { "TAG_FW_UPDATE", "TAG_BTL_ENTER", "TAG_FW_LOAD_DONE" }, answerer.Tags);
+                Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(unit, "flash.bin")).Take(firmware.Length).ToArray());
+            });
+        }
+
+        [Fact]
+        public void AutoCheckMenus_AreKeptInTheRegistry()
+        {
+            WithLoggedInForm((form, answerer, unit) =>
+            {
+                ToolStripMenuItem autoSw = Ui.Field<ToolStripMenuItem>(form, "autoCheckSwToolStripMenuItem");
+                autoSw.PerformClick();
+                Assert.Equal("1", Application.UserAppDataRegistry.GetValue("AutoCheckSw"));
+                autoSw.PerformClick();
+                Assert.Equal("0", Application.UserAppDataRegistry.GetValue("AutoCheckSw"));
+            });
+        }
+
+        [Fact]
+        public void Language_SwitchesTheTextsAndIsStored()
+        {
+            WithLoggedInForm((form, answerer, unit) =>
+            {
+                Ui.Field<ToolStripMenuItem>(form, "czLangToolStripMenuItem").PerformClick();
+                Assert.Equal("připojeno", Ui.Field<Label>(form, "mainFormStateLabel").Text);
+                Assert.Equal("cs", Application.UserAppDataRegistry.GetValue("TwoLetterISOLanguageName"));
+                Ui.Field<ToolStripMenuItem>(form, "enLangToolStripMenuItem").PerformClick();
+                Assert.Equal("connected", Ui.Field<Label>(form, "mainFormStateLabel").Text);
+            });
+        }
+
+        [Fact]
+        public void Help_OpensThePdfOfTheLanguage_OrSaysItIsMissing()
+        {
+            string doc = Path.Combine(Application.StartupPath, "doc");
+            if (Directory.Exists(doc)) Directory.Delete(doc, true);
+            WithLoggedInForm((form, answerer, unit) =>
+            {
+                ToolStripMenuItem help = Ui.Field<ToolStripMenuItem>(form, "mainFormMenuStripAboutToolStripMenuItem");
+                help.PerformClick();
+                Ui.PumpUntil(() => answerer.Tags.Contains("TAG_HELP_NOT_FOUND"));
+                Directory.CreateDirectory(doc);
+                File.Copy(Path.Combine(Ui.Bin, "doc", "help_en.pdf"), Path.Combine(doc, "help_en.pdf"), true);
+                answerer.Tags.Clear();
+                // Mono hands only programs to the system, so opening a PDF fails there after the
+                // file was found.
+                try { help.PerformClick(); } catch (System.ComponentModel.Win32Exception) { }
+                Application.DoEvents();
+                Assert.Empty(answerer.Tags);
+            });
+            Directory.Delete(doc, true);
+        }
     }
 }
