@@ -158,19 +158,10 @@ namespace uGate3.Tests
             });
         }
 
-        /// <summary>A folder that the update server would serve, as a file:// address.</summary>
-        static string NewServer(string manifestName, string manifest)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "ugate3-server-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, manifestName), manifest);
-            return folder;
-        }
-
         [Fact]
         public void ProgramUpdate_DialogStartsTheUpdaterWithItsArguments()
         {
-            string server = NewServer("sw.xml", "<manifest><version>9.0.0</version></manifest>");
+            string server = Ui.NewServer("sw.xml", "<manifest><version>9.0.0</version></manifest>");
             Application.UserAppDataRegistry.SetValue("UpdateManifestSwPath", new Uri(server).AbsoluteUri + "/");
             Application.UserAppDataRegistry.SetValue("UpdateManifestSwFile", "sw.xml");
             // An Updater.exe that writes down the arguments it was given.
@@ -186,8 +177,9 @@ namespace uGate3.Tests
                     Ui.PumpUntil(() => Ui.Field<TextBox>(form, "mainFormVersionTextBox").Text != "");
                     Ui.Field<ToolStripMenuItem>(form, "mainFormCheckSwToolStripMenuItem").PerformClick();
                     Ui.PumpUntil(() => form.IsDisposed || !form.Visible);
-                    Ui.PumpUntil(() => File.Exists(Path.Combine(server, "args.txt")) && File.ReadAllText(Path.Combine(server, "args.txt")).EndsWith("\n"));
-                    string arguments = File.ReadAllText(Path.Combine(server, "args.txt"));
+                    string written = Path.Combine(server, "args.txt");
+                    Ui.PumpUntil(() => File.Exists(written) && File.ReadAllText(written).EndsWith("\n"));
+                    string arguments = File.ReadAllText(written);
                     Assert.Contains("/M{" + new Uri(server).AbsoluteUri + "/sw.xml} /L{en}", arguments, StringComparison.OrdinalIgnoreCase);
                     Assert.StartsWith("/E{", arguments);
                 });
@@ -203,7 +195,7 @@ namespace uGate3.Tests
         {
             byte[] firmware = new byte[3000];
             new Random(2).NextBytes(firmware);
-            string server = NewServer("fw.xml", "<manifest><version>200.0.0</version><file>fw.bin</file></manifest>");
+            string server = Ui.NewServer("fw.xml", "<manifest><version>200.0.0</version><file>fw.bin</file></manifest>");
             File.WriteAllBytes(Path.Combine(server, "fw.bin"), firmware);
             Application.UserAppDataRegistry.SetValue("UpdateManifestFwPath", new Uri(server).AbsoluteUri + "/");
             Application.UserAppDataRegistry.SetValue("UpdateManifestFwFile", "fw.xml");

@@ -97,6 +97,15 @@ namespace uGate3.Tests
             return folder;
         }
 
+        /// <summary>A folder holding a manifest, as the update server would serve it.</summary>
+        public static string NewServer(string manifestName, string manifest)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ugate3-server-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, manifestName), manifest);
+            return folder;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -1,6 +1,5 @@
 // UpdateChecker against manifests in a local folder (file:// URLs).
 using System;
-using System.IO;
 using CyraTro.Updater;
 using Xunit;
 
@@ -10,9 +9,7 @@ namespace uGate3.Tests
     {
         static UpdaterEventArgs Check(string manifest, string current, out bool failed)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "ugate3-manifest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "m.xml"), manifest);
+            string folder = Ui.NewServer("m.xml", manifest);
             UpdaterEventArgs result = null;
             bool error = false;
             Ui.Run(() =>
