@@ -78,6 +78,7 @@ namespace uGate3
         bool SpustitCteniStatusu;
         bool SpustitZapisKonfigurace;
         bool SpustitCteniKonfigurace;
+        bool SpustitFwUpdate;
         byte[] outputBuffer;
         byte[] inputBuffer;
         //                                                vstup
@@ -182,7 +183,8 @@ namespace uGate3
 
         /// <summary>
         /// Marking the update as not done blocks every timer-started job until the chain ends. The
-        /// pending requests are dropped and the other workers are asked to cancel. The chain then
+        /// pending requests are dropped and the other workers are asked to cancel, which they do
+        /// not check, so the timer starts the erase only once none of them is busy. The chain then
         /// runs erase, write, read back, verify and run. Each step starts the next from its
         /// completed handler.
         /// </summary>
@@ -198,7 +200,7 @@ namespace uGate3
             vlaknoUlozeniKonfigurace.CancelAsync();
             vlaknoCteniKonfigurace.CancelAsync();
             vlaknoCteniStatusu.CancelAsync();
-            vlaknoMazaniFlash.RunWorkerAsync();
+            SpustitFwUpdate = true;
         }
 
         /// <summary>
@@ -783,6 +785,12 @@ namespace uGate3
         /// </summary>
         private void timerUsbTaskSwitch_Tick(object sender, EventArgs e)
         {
+            // The workers share the report buffers, so the update waits for the one still running.
+            if (SpustitFwUpdate && !vlaknoCteniStatusu.IsBusy && !vlaknoUlozeniKonfigurace.IsBusy && !vlaknoCteniKonfigurace.IsBusy)
+            {
+                SpustitFwUpdate = false;
+                vlaknoMazaniFlash.RunWorkerAsync();
+            }
             //vykonani konkretni operace s USB podle poradavku
             if (FwUpdateDokonceno)
             {

@@ -1,6 +1,7 @@
 // UsbDevice over the simulated unit: the events it raises for reads, writes and boot mode.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CyraTro.Core;
 using Xunit;
 
@@ -63,6 +64,30 @@ namespace uGate3.Tests
                 usb.ReadConfig();
                 Ui.PumpUntil(() => events.Count == 1);
                 Assert.Equal(EventTypes.UsbLoadFailedBootloaderEvent, events[0].EventType);
+            });
+        }
+
+        [Fact]
+        public void FirmwareUpdate_WaitsForTheStatusReadInFlight()
+        {
+            WithDevice((usb, unit, events) =>
+            {
+                byte[] firmware = new byte[4000];
+                new System.Random(3).NextBytes(firmware);
+                usb.OnFirmwareLoaded += (o, e) => events.Add((JalvariaEventArgs)e);
+                Assert.True(usb.NactiFirmwareDoBufferu(new BinaryReader(new MemoryStream(firmware))));
+                usb.RunBootloader();
+                Ui.PumpUntil(() => !usb.isDeviceAttached);
+                Ui.PumpUntil(() => usb.isDeviceAttached);
+                usb.ReadStatus();
+                Ui.Call(usb, "timerUsbTaskSwitch_Tick", null, System.EventArgs.Empty);
+                usb.UpdateFirmware();
+                // The status read still owns the report buffers, so the erase has not started.
+                Assert.False(Ui.Field<System.ComponentModel.BackgroundWorker>(usb, "vlaknoMazaniFlash").IsBusy);
+                Ui.PumpUntil(() => events.Count == 2, 180000);
+                Assert.Equal(EventTypes.INFO_GEN_RUN_FW, events[0].EventType);
+                Assert.Equal(EventTypes.INFO_UPDATE_FW_SUCCESS, events[1].EventType);
+                Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(unit, "flash.bin")).Take(firmware.Length).ToArray());
             });
         }
     }
