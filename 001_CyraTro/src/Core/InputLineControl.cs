@@ -172,6 +172,8 @@ namespace CyraTro.Core
                 inputCheckBox7.Checked = (s[7] == '0') ? false : true;
                 inputCheckBox9.Checked = (s[8] == '0') ? false : true;
                 inputCheckBox8.Checked = (s[9] == '0') ? false : true;
+                // Box 1 follows the loaded box 9, which isEnabled above did not know yet.
+                EnableGui(HwVersion != "A" || _enabled);
             }
         }
 
@@ -182,12 +184,12 @@ namespace CyraTro.Core
 
         /// <summary>
         /// Covers every input except the toggle, so the toggle stays clickable when the row is
-        /// disabled.
+        /// disabled. Box 1 stays locked while box 9 is checked.
         /// </summary>
         private void EnableGui(bool enabled)
         {
             this.textBox1.Enabled = enabled;
-            this.inputCheckBox1.Enabled = enabled;
+            this.inputCheckBox1.Enabled = enabled && !inputCheckBox9.Checked;
             this.inputCheckBox2.Enabled = enabled;
             this.inputCheckBox3.Enabled = enabled;
             this.inputCheckBox4.Enabled = enabled;
@@ -267,8 +269,8 @@ namespace CyraTro.Core
 
         private void inputCheckBox9_Click(object sender, EventArgs e)
         {
-            // Checking box 9 clears and locks box 1. This runs only on user clicks; setting
-            // Checked in code, as ConfigString does, does not trigger it.
+            // Checking box 9 clears and locks box 1. This runs only on user clicks; ConfigString
+            // sets Checked in code and locks box 1 through EnableGui without clearing it.
             if (inputCheckBox9.Checked)
             {
                 inputCheckBox1.Checked = false;
