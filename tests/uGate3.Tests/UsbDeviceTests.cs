@@ -1,4 +1,4 @@
-// UsbDevice over the simulated unit: the events it raises for reads, writes and boot mode.
+// UsbDevice over the simulated unit: the events it raises for reads, writes, boot mode and the firmware update.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
