@@ -25,5 +25,5 @@ PY
 python3 -m http.server "$PORT" --bind 127.0.0.1 --directory stubs/update-server > /dev/null 2>&1 &
 SERVER=$!
 trap 'kill $SERVER' EXIT
-cd 002_uGate3/bin/Debug/net48
+cd uGate3/bin/Debug/net48
 UGATE3_UNIT_DIR="$UNIT" mono uGate3.exe
