@@ -13,7 +13,7 @@ namespace uGate3
     /// </summary>
     class UsbDevice : WFF_GenericHID_Communication_Library.WFF_GenericHID_Communication_Library
     {
-        #region Declaration part I
+        #region Declarations
 
         /// <summary>
         /// Byte offsets inside a report: the command is at 0 and parameters at 1 to 3. Payload
@@ -57,8 +57,6 @@ namespace uGate3
         /// write and read steps. The CRC goes into the last 4 bytes of this range, at 0x01BFFC.
         /// </summary>
         const uint VelikostFirmwaru = 114688; //v PIC24 je 112kB
-
-        public int tmpi;
 
         /// <summary>
         /// These fields are shared by every worker and by the timer. They are not locked, so only
@@ -121,9 +119,7 @@ namespace uGate3
         {
             m_dataConfigMap = new DataMapObject((int)Const.DATA_CONFIG_SIZE);
             m_dataStatusMap = new DataMapObject((int)Const.DATA_STATUS_SIZE);
-            
-            m_progressEvent = new JalvariaEventArgs();
-            
+
             isFWBufLoaded = false;
             // Every job starts out idle and nothing is requested, so the timer does nothing until
             // a public method sets a request.
@@ -140,7 +136,7 @@ namespace uGate3
             outputBuffer = new byte[WFF_GenericHID_Communication_Library.WFF_GenericHID_Communication_Library.outputreportbytelength];
             inputBuffer = new byte[WFF_GenericHID_Communication_Library.WFF_GenericHID_Communication_Library.inputreportbytelength];
             RxBuffer = new byte[WFF_GenericHID_Communication_Library.WFF_GenericHID_Communication_Library.inputreportbytelength];
-            UsbRamKonfigurace = new byte[1024]; //1kB
+            UsbRamKonfigurace = new byte[(int)Const.DATA_CONFIG_SIZE];
 
             DefineComponents();
             InitializeComponents();
@@ -303,23 +299,23 @@ namespace uGate3
         /// </summary>
         public bool WriteFlash(uint Adresa, byte[] BinFirmwarePoUprave, byte[] InBuffer)
         {
-            byte i, j, k, l;
+            byte i, Adresa0, Adresa1, Adresa2;
 
             //stavba 24 bitove adresy pro zapis, nejvyssi bajt jde prvni
             uint AdresaNaKameni = Adresa;
 
             // The high byte goes into PAR0 and the low byte into PAR2. For example, 0x012340
             // becomes PAR0 = 0x01, PAR1 = 0x23, PAR2 = 0x40. Bits above 24 are dropped.
-            j = (byte)(AdresaNaKameni & 0xff);
+            Adresa0 = (byte)(AdresaNaKameni & 0xff);
             AdresaNaKameni >>= 8;
-            k = (byte)(AdresaNaKameni & 0xff);
+            Adresa1 = (byte)(AdresaNaKameni & 0xff);
             AdresaNaKameni >>= 8;
-            l = (byte)(AdresaNaKameni & 0xff);
+            Adresa2 = (byte)(AdresaNaKameni & 0xff);
 
             outputBuffer[USB_PKT_CMD] = USB_CMD_WRITEFLASH;
-            outputBuffer[USB_PKT_PAR2] = j;
-            outputBuffer[USB_PKT_PAR1] = k;
-            outputBuffer[USB_PKT_PAR0] = l;
+            outputBuffer[USB_PKT_PAR2] = Adresa0;
+            outputBuffer[USB_PKT_PAR1] = Adresa1;
+            outputBuffer[USB_PKT_PAR0] = Adresa2;
             
             //v kazdem kroku se zapisuji 32 bajtu
             for (i = 0; i < 32; i++)
@@ -431,7 +427,7 @@ namespace uGate3
             // steps, this would be zero and the modulo below would throw.
             int freqReports = (int)(pocetKroku / 30);
 
-            m_progressEvent.EventType = CyraTro.Core.EventTypes.EVENT_PROGRESS;
+            m_progressEvent.EventType = EventTypes.EVENT_PROGRESS;
             m_progressEvent.ProgressReport.type = ProgressTypes.TYP_CTENI_FW;
             
             // Fills the buffer with 0xff first so that any step that is not read still holds
@@ -464,7 +460,7 @@ namespace uGate3
                 {
                     // Step i fills bytes 32*i to 32*i+31. For example, step 2 fills bytes 64 to
                     // 95.
-                    BinFirmwareNacteny[(32 * i) + j] = RxBuffer[30 + j];
+                    BinFirmwareNacteny[(32 * i) + j] = RxBuffer[USB_PKT_DATA0 + j];
                 }
             }
         }
@@ -479,7 +475,7 @@ namespace uGate3
                 // the UI thread.
                 int freqReports = (int)(pocetKroku / 20);
 
-                m_progressEvent.EventType = CyraTro.Core.EventTypes.EVENT_PROGRESS;
+                m_progressEvent.EventType = EventTypes.EVENT_PROGRESS;
                 m_progressEvent.ProgressReport.type = ProgressTypes.TYP_VERIFIKACE_FW;
 
                 for (i = 0; i < pocetKroku; i++)
@@ -500,7 +496,7 @@ namespace uGate3
                     }
                 }
                 {
-                    JalvariaEventArgs e2 = new CyraTro.Core.JalvariaEventArgs();
+                    JalvariaEventArgs e2 = new JalvariaEventArgs();
 
                     //uzivateli zobrazujeme pozitivni zpravu jen v pripade, ze zapis probehl stupcne a cely je v poradku
                     if (ShodujeSe) //zacne se vykonavat nove FW
@@ -524,7 +520,7 @@ namespace uGate3
             }
             else
             {
-                JalvariaEventArgs e2 = new CyraTro.Core.JalvariaEventArgs();
+                JalvariaEventArgs e2 = new JalvariaEventArgs();
                 e2.EventType = EventTypes.INFO_UPDATE_FW_FAILED;
                 OnFirmwareLoaded(this, e2);
                 FwUpdateDokonceno = true;
@@ -568,7 +564,7 @@ namespace uGate3
             }
             else
             {
-                JalvariaEventArgs e2 = new CyraTro.Core.JalvariaEventArgs();
+                JalvariaEventArgs e2 = new JalvariaEventArgs();
                 e2.EventType = EventTypes.INFO_UPDATE_FW_FAILED;
                 OnFirmwareLoaded(this, e2);
                 FwUpdateDokonceno = true;
@@ -611,7 +607,7 @@ namespace uGate3
             }
             else
             {
-                JalvariaEventArgs e2 = new CyraTro.Core.JalvariaEventArgs();
+                JalvariaEventArgs e2 = new JalvariaEventArgs();
                 e2.EventType = EventTypes.INFO_UPDATE_FW_FAILED;
                 OnFirmwareLoaded(this, e2);
                 FwUpdateDokonceno = true;
@@ -646,7 +642,7 @@ namespace uGate3
             if (USBresult == USB_RES_OK)
             {
                 JalvariaEventArgs e2 = new JalvariaEventArgs();
-                e2.EventType = CyraTro.Core.EventTypes.INFO_STATUS_VYP_RECEIVED;
+                e2.EventType = EventTypes.INFO_STATUS_VYP_RECEIVED;
                 // The whole input report is stored as status data, so the map must accept
                 // inputreportbytelength bytes.
                 m_dataStatusMap.SetRawData(RxBuffer);
@@ -671,9 +667,9 @@ namespace uGate3
         private void vlaknoUlozeniKonfigurace_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             USBresult = USB_RES_OK;
-            // 32 is the same value as USB_CONFIG_PKT_NUM, so parts 0 to 31 send all 1024 bytes.
-            // Sending stops at the first failure or at a reply that is not an echo.
-            for (byte i = 0; i < 32; i++)
+            // Parts 0 to 31 send all 1024 bytes. Sending stops at the first failure or at a reply
+            // that is not an echo.
+            for (byte i = 0; i < USB_CONFIG_PKT_NUM; i++)
             {
                 if (WrConfig(i, UsbRamKonfigurace, RxBuffer))
                 {
@@ -856,7 +852,7 @@ namespace uGate3
             for (byte i = 0; i < 8; i++)
             {
                 ushort tmp = crc;
-                tmp >>= 1; ;
+                tmp >>= 1;
 
                 if ((crc & 1) != 0)
                 {
@@ -879,43 +875,37 @@ namespace uGate3
         {
             int i;
 
-            try
+            //reset buferu pro data FW
+            //vse nastavim na 0xff vcetne budouci CRC
+            for (i = 0; i < (int) Const.DATA_FIRMWARE_SIZE*2; i++) 
             {
-                //reset buferu pro data FW
-                //vse nastavim na 0xff vcetne budouci CRC
-                for (i = 0; i < (int) Const.DATA_FIRMWARE_SIZE*2; i++) 
-                {
-                    BinFirmware[i] = 0xff;
-                }
-                //nacteni FW do bufferu
-                for (i = 0; br.BaseStream.Position < br.BaseStream.Length; i++)
-                {
-                    BinFirmware[i] = br.ReadByte();
-                }
-                br.Close();
-
-                // 114688 / 32 = 3584 steps of 32 bytes for both the write and the read back.
-                pocetKrokuZapisuFW = VelikostFirmwaru / 32;
-
-                ushort CRCtotal = new ushort();
-                //spocitani CRC celeho programu z FLASHE
-                for (i = 0; i < 0x01BFFC; i++)
-                {
-                    CRCtotal = crc16_update(CRCtotal, BinFirmware[i]);
-                }
-
-                //CRC je ulozeno do FW bufferu
-                byte CRC0 = (byte)(CRCtotal & 0xFF);
-                CRCtotal >>= 8;
-                byte CRC1 = (byte)(CRCtotal & 0xFF);
-
-                BinFirmware[0x01BFFC] = CRC0;
-                BinFirmware[0x01BFFD] = CRC1;
+                BinFirmware[i] = 0xff;
             }
-            catch (Exception e)
+            //nacteni FW do bufferu
+            for (i = 0; br.BaseStream.Position < br.BaseStream.Length; i++)
             {
-                throw e;
+                BinFirmware[i] = br.ReadByte();
             }
+            br.Close();
+
+            // 114688 / 32 = 3584 steps of 32 bytes for both the write and the read back.
+            pocetKrokuZapisuFW = VelikostFirmwaru / 32;
+
+            ushort CRCtotal = new ushort();
+            //spocitani CRC celeho programu z FLASHE
+            for (i = 0; i < 0x01BFFC; i++)
+            {
+                CRCtotal = crc16_update(CRCtotal, BinFirmware[i]);
+            }
+
+            //CRC je ulozeno do FW bufferu
+            byte CRC0 = (byte)(CRCtotal & 0xFF);
+            CRCtotal >>= 8;
+            byte CRC1 = (byte)(CRCtotal & 0xFF);
+
+            BinFirmware[0x01BFFC] = CRC0;
+            BinFirmware[0x01BFFD] = CRC1;
+
             isFWBufLoaded = true;
             return true;
         }
