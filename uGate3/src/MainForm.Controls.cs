@@ -379,7 +379,7 @@ namespace uGate3
         private void textBox_RemoveDiacritics_Leave(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            tmpTextBox.Text = CyraTro.Core.Statics.RemoveDiacriticsFromString(tmpTextBox.Text);
+            tmpTextBox.Text = Statics.RemoveDiacriticsFromString(tmpTextBox.Text);
         }
 
         /// <summary>
@@ -414,100 +414,78 @@ namespace uGate3
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 8, 12);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 8, 12);
             ValidateControls();
         }
 
         private void textBox3_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 1, 14);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 1, 14);
             ValidateControls();
         }
 
         private void textBox4_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 2, 1000);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 2, 1000);
             ValidateControls();
         }
 
         private void textBox5_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 23);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 23);
             ValidateControls();
         }
 
         private void textBox6_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
             ValidateControls();
         }
 
         private void textBox16_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
             ValidateControls();
         }
 
         private void textBox17_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
             ValidateControls();
         }
 
         private void textBox18_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 250);
             ValidateControls();
         }
 
         private void textBox11_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
             // 0 to 65535 matches the UInt16 fields these boxes are written to.
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 65535);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 65535);
             ValidateControls();
         }
 
         private void textBox12_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 0, 65535);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 0, 65535);
             ValidateControls();
         }
 
         private void textBox23_TextChanged(object sender, EventArgs e)
         {
             TextBox tmpTextBox = (TextBox)sender;
-            bool tmpIsValid;
-            tmpIsValid = CyraTro.Core.Statics.ValidateTextBoxInt(tmpTextBox, 1, 250);
-            m_validateDictonary[tmpTextBox.Name] = tmpIsValid;
+            m_validateDictonary[tmpTextBox.Name] = Statics.ValidateTextBoxInt(tmpTextBox, 1, 250);
             ValidateControls();
         }
 
@@ -667,9 +645,8 @@ namespace uGate3
                 // so an unreadable value counts as old firmware.
                 version = Int16.Parse(tmpString);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string excErrorThere = ex.Message;
             }
             // The timer is stopped before the modal box opens, so the status poll cannot run this
             // method again while the box is shown. The GUI stays disabled, and the firmware check
@@ -718,9 +695,8 @@ namespace uGate3
                 tmpInt = Int32.Parse(tmpString);
                 mainFormToolTip1.SetToolTip(mainFormSignalLabel, tmpInt.ToString() + " %");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string excErrorThere = ex.Message;
                 // On a parse failure the tooltip keeps its last text, but the icon drops to the
                 // lowest level.
                 tmpInt = 0;
@@ -761,9 +737,8 @@ namespace uGate3
                 tmpInt = Int32.Parse(tmpString);
                 mainFormToolTip1.SetToolTip(mainFormBateryLabel, tmpInt.ToString() + " %");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string excErrorThere = ex.Message;
                 tmpInt = 0;
             }
             if (tmpInt < 16)
@@ -927,14 +902,13 @@ namespace uGate3
                 {
                     denominator *= 10;
                 }
-                double valueDouble = (double)coeficient / (double)denominator;
+                double valueDouble = (double)coeficient / denominator;
                 // double.ToString follows the current culture and may write a comma. textBox9's
                 // handler accepts both a comma and a dot.
                 textBox9.Text = valueDouble.ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string excErrorThere = ex.Message;
                 // The text "ERROR" does not parse, so textBox9 validation marks it invalid.
                 textBox9.Text = "ERROR";
             }

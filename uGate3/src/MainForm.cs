@@ -352,7 +352,7 @@ namespace uGate3
             InitializeMembers();
             InitializeState();
             InitializeUsbMember();            
-            this.Text = "uGate3" + " v" + Application.ProductVersion;
+            this.Text = "uGate3 v" + Application.ProductVersion;
         }
         
         /// <summary>
@@ -390,15 +390,15 @@ namespace uGate3
 
             m_languageString = m_registry.GetValue("TwoLetterISOLanguageName", "EN");
 
-            m_dataConfigMap = new CyraTro.Core.DataMapObject(1024);
-            m_dataStatusMap = new CyraTro.Core.DataMapObject(64);
+            m_dataConfigMap = new CyraTro.Core.DataMapObject((int)Const.DATA_CONFIG_SIZE);
+            m_dataStatusMap = new CyraTro.Core.DataMapObject((int)Const.DATA_STATUS_SIZE);
 
             InitTranslation();
 
             m_perypheries = new List<CyraTro.Core.PerypheryObject>(6);
             for (int i = 0; i < 6; i++)
             {
-                m_perypheries.Add(new CyraTro.Core.PerypheryObject(i, (byte)0x00, (byte)0x00));
+                m_perypheries.Add(new CyraTro.Core.PerypheryObject(i, 0x00, 0x00));
             }
 
             m_waitForm = new CyraTro.Core.TokenWaitForm(-1, m_translator, mainFormToolTip1);
@@ -634,7 +634,7 @@ namespace uGate3
 
                 if (m_savedDataConfigMap != null)
                 {
-                    for (int i = 0; i < 1024; i++)
+                    for (int i = 0; i < (int)Const.DATA_CONFIG_SIZE; i++)
                     {
                         if (m_dataConfigMap.GetByte(i) != m_savedDataConfigMap.GetByte(i))
                         {
@@ -837,8 +837,8 @@ namespace uGate3
             //save config data to config map
             SaveConfigToMemoryMap();
 
-            m_savedDataConfigMap = new CyraTro.Core.DataMapObject(1024);
-            m_savedDataConfigMap.SetPartialDataMap(m_dataConfigMap, 0, 1024);
+            m_savedDataConfigMap = new CyraTro.Core.DataMapObject((int)Const.DATA_CONFIG_SIZE);
+            m_savedDataConfigMap.SetPartialDataMap(m_dataConfigMap, 0, (int)Const.DATA_CONFIG_SIZE);
 
             //save to usb
             m_USB.SaveConfig(m_dataConfigMap);
@@ -865,13 +865,12 @@ namespace uGate3
                     SaveConfigToMemoryMap();
 
                     //priprav data
-                    bw.Write(m_dataConfigMap.GetByteBuffer(), 0, 1024);
+                    bw.Write(m_dataConfigMap.GetByteBuffer(), 0, (int)Const.DATA_CONFIG_SIZE);
                     bw.Flush();
                     bw.Close();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msg = ex.Message;
                     CyraTro.Core.EmaMessageBox msgBox = new CyraTro.Core.EmaMessageBox(m_translator, mainFormToolTip1, "TAG_FILE_SAVE_FAIL", MessageBoxButtons.OK);
                     msgBox.ShowDialog();
                 }
