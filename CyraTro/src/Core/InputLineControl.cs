@@ -84,8 +84,7 @@ namespace CyraTro.Core
             {
                 // Compared before _enabled is overwritten, so OnChecked fires only on a real
                 // change and not when the same value is assigned again.
-                bool triger;
-                if (_enabled != value) triger = true; else triger = false;
+                bool triger = _enabled != value;
 
                 _enabled = value;
                 // Only hardware "A" follows the flag; for any other value the flag is stored but
@@ -141,8 +140,7 @@ namespace CyraTro.Core
         {
             get
             {
-                string data="";
-                data = customRadioButton1.Checked?"1":"0";
+                string data = customRadioButton1.Checked ? "1" : "0";
                 data += inputCheckBox1.Checked ? "1" : "0";
                 data += inputCheckBox2.Checked ? "1" : "0";
                 data += inputCheckBox3.Checked ? "1" : "0";
@@ -159,19 +157,19 @@ namespace CyraTro.Core
                 // Needs at least ten characters, or indexing throws. Any character other than '0'
                 // counts as checked.
                 string s = value;
-                customRadioButton1.Checked = (s[0]=='0')?false:true;
+                customRadioButton1.Checked = s[0] != '0';
                 // Runs after the toggle is set, so with HwVersion "A" the inputs follow the loaded
                 // state and OnChecked fires if the state changed.
                 this.isEnabled = customRadioButton1.Checked;
-                inputCheckBox1.Checked = (s[1] == '0') ? false : true;
-                inputCheckBox2.Checked = (s[2] == '0') ? false : true;
-                inputCheckBox3.Checked = (s[3] == '0') ? false : true;
-                inputCheckBox4.Checked = (s[4] == '0') ? false : true;
-                inputCheckBox5.Checked = (s[5] == '0') ? false : true;
-                inputCheckBox6.Checked = (s[6] == '0') ? false : true;
-                inputCheckBox7.Checked = (s[7] == '0') ? false : true;
-                inputCheckBox9.Checked = (s[8] == '0') ? false : true;
-                inputCheckBox8.Checked = (s[9] == '0') ? false : true;
+                inputCheckBox1.Checked = s[1] != '0';
+                inputCheckBox2.Checked = s[2] != '0';
+                inputCheckBox3.Checked = s[3] != '0';
+                inputCheckBox4.Checked = s[4] != '0';
+                inputCheckBox5.Checked = s[5] != '0';
+                inputCheckBox6.Checked = s[6] != '0';
+                inputCheckBox7.Checked = s[7] != '0';
+                inputCheckBox9.Checked = s[8] != '0';
+                inputCheckBox8.Checked = s[9] != '0';
                 // Box 1 follows the loaded box 9, which isEnabled above did not know yet.
                 EnableGui(HwVersion != "A" || _enabled);
             }
@@ -326,7 +324,7 @@ namespace CyraTro.Core
                 // Signs are accepted by Parse, so "-5" parses and then fails the negative check.
                 // Values beyond the long range throw and return false.
                 long numData = long.Parse(data);
-                if (numData < 00) return false;
+                if (numData < 0) return false;
             }
             catch (System.Exception)
             {
@@ -401,10 +399,9 @@ namespace CyraTro.Core
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 tb.BackColor = Color.Red;
-                string error = e.Message;
                 return false;
             }
         }
@@ -417,7 +414,7 @@ namespace CyraTro.Core
         {
             try
             {
-                decimal data = Convert.ToDecimal(tb.Value);
+                decimal data = tb.Value;
                 if (data >= min && data <= max)
                 {
 
@@ -431,10 +428,9 @@ namespace CyraTro.Core
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 tb.BackColor = Color.Red;
-                string error = e.Message;
                 return false;
             }
         }
@@ -485,7 +481,7 @@ namespace CyraTro.Core
                 relativeCurrentValue = 20;
             }
 
-            float relValue = (float) relativeCurrentValue / (float) maxValue;
+            float relValue = (float) relativeCurrentValue / maxValue;
             // The cast truncates toward zero. If currentValue exceeds maxValue, the result goes
             // past the stage's slice.
             int percentage = (int) (currentValue * relValue + pozicia);
